@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Linq;
+using System.Resources;
 using System.Windows;
 using System.Windows.Markup;
 using _2_1_6_1_MarkupExtensions.MyWpfExtensions;
@@ -41,6 +44,14 @@ namespace _2_1_6_1_MarkupExtensions.Tests
             Assert.Equal(8, extension.ProvideValue(new Target(CountProperty)));
             Assert.Equal(7.5, extension.ProvideValue(new Target(typeof(MultiplyTypesaveExtension).GetProperty("Value1"))));
             Assert.Null(extension.ProvideValue(null));
+        }
+
+        [Fact]
+        public void ProgramHoldsItsStartupWindow()
+        {
+            var program = typeof(HelloWorldExtension).Assembly;
+            using (var reader = new ResourceReader(program.GetManifestResourceStream(program.GetName().Name + ".g.resources")))
+                Assert.Contains("mainwindow.baml", reader.Cast<DictionaryEntry>().Select(entry => (string)entry.Key));
         }
     }
 }
