@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Linq;
 using System.Resources;
 using System.Windows;
@@ -35,6 +36,22 @@ namespace _2_1_6_1_MarkupExtensions.Tests
             Assert.Equal("7.5", new MultiplyExtension("3", "2.5").ProvideValue(null));
             Assert.Equal("0", new MultiplyExtension { Value1 = "3" }.ProvideValue(null));
             Assert.Throws<FormatException>(() => new MultiplyExtension("drei", "2").ProvideValue(null));
+        }
+
+        [Fact]
+        public void MultiplyReadsMarkupDotOnCommaCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("7,5", new MultiplyExtension("3", "2.5").ProvideValue(null));
+                Assert.Equal("6,25", new MultiplyExtension { Value1 = 2.5, Value2 = "2.5" }.ProvideValue(null));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

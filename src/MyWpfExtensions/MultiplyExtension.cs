@@ -1,5 +1,6 @@
 using System.Windows.Markup;
 using System;
+using System.Globalization;
 
 namespace _2_1_6_1_MarkupExtensions.MyWpfExtensions
 {
@@ -43,10 +44,10 @@ namespace _2_1_6_1_MarkupExtensions.MyWpfExtensions
             if ((Value2 == null))
                 Value2 = 0;
 
-            // Both values are parsed as double via their text form, so markup strings and numbers
-            // both work; non-numeric text throws FormatException. Example: "3" and "2.5" give
-            // "7.5".
-            return string.Format("{0}", double.Parse(Value1.ToString()) * double.Parse(Value2.ToString()));
+            // Both values are parsed as double via their invariant text form, so markup strings (which
+            // write a dot whatever the machine culture) and numbers both work; non-numeric text throws
+            // FormatException. Example: "3" and "2.5" give "7.5".
+            return string.Format("{0}", double.Parse(Convert.ToString(Value1, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture) * double.Parse(Convert.ToString(Value2, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
         }
     }
 }
