@@ -39,9 +39,9 @@ namespace _2_1_6_1_MarkupExtensions.MyWpfExtensions
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
             // An unset value counts as zero, so a missing operand yields "0".
-            if ((Value1 == null))
+            if (Value1 == null)
                 Value1 = 0;
-            if ((Value2 == null))
+            if (Value2 == null)
                 Value2 = 0;
 
             // Both values are parsed as double via their invariant text form, so markup strings (which

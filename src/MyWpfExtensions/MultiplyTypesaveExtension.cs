@@ -41,18 +41,18 @@ namespace _2_1_6_1_MarkupExtensions.MyWpfExtensions
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
             // Without a service provider the target property is unknown, so no value is produced.
-            if ((serviceProvider == null))
+            if (serviceProvider == null)
                 return null;
 
-            IProvideValueTarget provideValueTarget = ((IProvideValueTarget)(serviceProvider.GetService(typeof(IProvideValueTarget))));
+            IProvideValueTarget provideValueTarget = (IProvideValueTarget)serviceProvider.GetService(typeof(IProvideValueTarget));
 
             double erg = Value1 * Value2;
 
             // The target is either a dependency property or a plain CLR property, so its declared
             // type is read from whichever object was supplied.
-            if ((provideValueTarget.TargetProperty.GetType() == typeof(DependencyProperty)))
+            if (provideValueTarget.TargetProperty.GetType() == typeof(DependencyProperty))
             {
-                DependencyProperty targetProperty = ((DependencyProperty)(provideValueTarget.TargetProperty));
+                DependencyProperty targetProperty = (DependencyProperty)provideValueTarget.TargetProperty;
 
                 // Converting the product to the property's type lets it be assigned directly; for
                 // example, 3 times 2.5 on an Int32 property gives 8 after rounding.
@@ -60,7 +60,7 @@ namespace _2_1_6_1_MarkupExtensions.MyWpfExtensions
             }
             else
             {
-                PropertyInfo targetProperty = ((PropertyInfo)(provideValueTarget.TargetProperty));
+                PropertyInfo targetProperty = (PropertyInfo)provideValueTarget.TargetProperty;
 
                 return Convert.ChangeType(erg, targetProperty.PropertyType);
             }
